@@ -270,10 +270,66 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		}
 		
 	
+		//Set the fonts and compute the data of the chosen source file(s)
+		private void InitialSetandCalculation()
+		{
+			greatFontSize  = 20;
+			bigFontSize    = 14;
+			middleFontSize = 11;
+			smallFontSize  = 8;
+			tinyFontSize   = 7;
+			microFontSize  = 5;
+			
+			greatFont  = new Font("Arial",greatFontSize);
+			bigFont    = new Font("Arial",bigFontSize);
+			middleFont = new Font("Arial",middleFontSize);
+			smallFont  = new Font("Arial",smallFontSize);
+			tinyFont   = new Font("Arial",tinyFontSize);
+			microFont  = new Font("Arial",microFontSize);
+			
+			// In the "Symbol" family the letters r, s, m draw the Greek letters of the titles.
+			bigSymbolFont    = new Font("Symbol",bigFontSize);
+			middleSymbolFont = new Font("Symbol",middleFontSize);
+			smallSymbolFont  = new Font("Symbol",smallFontSize);
+			tinySymbolFont   = new Font("Symbol",tinyFontSize);
+			
+			if(singleMapFlag & sourceFile != null)
+				sourceData(sourceFile);
+			if(multiMapFlag)
+			{
+				// Each group is read with only its own map flag set, in the order of the files.
+				firstMapFlag = true;
+				if(sourceFile1of4 != null)
+					sourceData(sourceFile1of4);
+				firstMapFlag = false;
+				secondMapFlag = true;
+				if(sourceFile2of4 != null)
+					sourceData(sourceFile2of4);
+				secondMapFlag = false;
+				thirdMapFlag = true;
+				if(sourceFile3of4 != null)
+					sourceData(sourceFile3of4);
+				thirdMapFlag = false;
+				fourthMapFlag = true;
+				if(sourceFile4of4 != null)
+					sourceData(sourceFile4of4);
+				fourthMapFlag = false;
+			}
+		}
+	
 		//Establish the OriginPoint
 		private void OriginPoint()
 		{
-
+			// Room is left for the Y title and labels on the left, the X labels and title below,
+			// the X unit on the right and the map title and Y unit above.
+			mapMargin = 90;
+			origin = new Point(140, ClientSize.Height - 90);
+			endPointofXaxis = new Point(ClientSize.Width - 90, origin.Y);
+			endPointofYaxis = new Point(origin.X, mapMargin);
+			XaxisLength = new Size(endPointofXaxis.X - origin.X, 0);
+			YaxisLength = new Size(0, origin.Y - endPointofYaxis.Y);
+			XaxisUnitLength = XaxisLength.Width / XaxisDivisionNo;
+			YaxisUnitLength = YaxisLength.Height / YaxisDivisionNo;
 		}
 		
 		//Draw out the coordinate axis

@@ -252,6 +252,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             diameter=0;
             averageP=0;
+            startNo=0;
             int n=0;
             int nn=0;
             if(multiMapFlag & firstMapFlag)
@@ -453,21 +454,21 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
             {
                 secondGroupDiameter=diameter;
                 secondGroupPressure=averageP;
-                secondGroupStartNo=startNo+1;
+                secondGroupStartNo=startNo;
                 secondGroupEndNo=endOfLastGroupDataNo;
             }
             if(multiMapFlag & thirdMapFlag)
             {
                 thirdGroupDiameter=diameter;
                 thirdGroupPressure=averageP;
-                thirdGroupStartNo=startNo+1;
+                thirdGroupStartNo=startNo;
                 thirdGroupEndNo=endOfLastGroupDataNo;
             }
             if(multiMapFlag & fourthMapFlag)
             {
                 fourthGroupDiameter=diameter;
                 fourthGroupPressure=averageP;
-                fourthGroupStartNo=startNo+1;
+                fourthGroupStartNo=startNo;
                 fourthGroupEndNo=endOfLastGroupDataNo;
             }
 

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using OBMERA.QUANOVEX.Plots.Objects;
-using OBMERA.QUANOVEX.FlowPattern.DataEntry;
 using OBMERA.QUANOVEX.FlowPattern;
 
 
@@ -279,6 +277,51 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 					St = r134a14.SurfaceTension;
 					break;
 			}			
+		}
+
+		/// <summary>
+		/// Bubbly/dispersed-bubble line: for each Ugs of the grid, Uls is the root of
+		/// (0.725 + 4.15·√(Ugs/Um))·(St/Rol)^0.6·(2·f·Um³/d)^(−0.4) = 2·√(0.4·St/((Rol − Rog)·g)),
+		/// Um = Ugs + Uls. The left side falls as Uls rises, so the root is bisected in log Uls.
+		/// The line ends on the first point whose Ugs/Um reaches 0.52.
+		/// </summary>
+		public void GetBubblyDispersedbubbleBoundary(out int StartPoint, out int EndPoint)
+		{
+			double[] Ugs = new double[GridNumber];
+			double[] Uls = new double[GridNumber];
+
+			double maxBubbleSize = 2 * Math.Sqrt(0.4 * St / ((Rol - Rog) * g));
+			double low, high, Um;
+
+			StartPoint = 0;
+
+			int i =  StartPoint;
+
+			do 
+			{
+				Ugs[i] = Math.Pow(10, Math.Log10(MinUgs) + i * Xstep);
+
+				low = 1e-6;
+				high = 1e3;
+				for (int n = 0; n < 100; n++)
+				{
+					Uls[i] = Math.Sqrt(low * high);
+					Um = Ugs[i] + Uls[i];
+					if ((0.725 + 4.15 * Math.Sqrt(Ugs[i] / Um)) * Math.Pow(St / Rol, 0.6)
+						* Math.Pow(2 * getFrictionCoefficient(Ugs[i], Uls[i]) * Um * Um * Um / d, -0.4) > maxBubbleSize)
+						low = Uls[i];
+					else
+						high = Uls[i];
+				}
+
+				BubblyDispersedbubbleBoundary[i].X = (float)Ugs[i];
+				BubblyDispersedbubbleBoundary[i].Y = (float)Uls[i];
+				i++;
+			} while (Ugs[i-1] / (Ugs[i-1] + Uls[i-1]) < criticalVoidFraction1 && Ugs[i-1] < MaxUgs && Uls[i-1] < MaxUls);
+
+			EndPoint = i-1;
+			maxIndexOfBubblyDispersedbubbleBoundary = EndPoint;
+			maxUlsOfBubblyDispersedbubbleBoundary = Uls[EndPoint];
 		}
 
 		/// <summary>

@@ -11,11 +11,11 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
     public class R134aPropertyUncertainty
     {
         /// <summary>
-        /// Temperature step for the forward differences, in the constructor's temperature unit (C).
+        /// Temperature step for the forward differences, in the constructor's temperature unit (K).
         /// </summary>
         private const double dT = 0.01;
         /// <summary>
-        /// Pressure step for the forward differences, in the constructor's pressure unit (kPa).
+        /// Pressure step for the forward differences, in the constructor's pressure unit (Pa).
         /// </summary>
         private const double dP = 100.0;
         private double Temperature;
@@ -39,8 +39,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         /// <summary>
         /// Constructor for R134a Property Uncertainty
         /// </summary>
-        /// <param name="T">Temperature (C)</param>
-        /// <param name="P">Pressure (kPa)</param>
+        /// <param name="T">Temperature (K)</param>
+        /// <param name="P">Pressure (Pa)</param>
         /// <param name="Error_T">Error in Measured Temperature</param>
         /// <param name="Error_P">Error in Measured Pressure</param>
         public R134aPropertyUncertainty(double T, double P, double Error_T, double Error_P)
@@ -65,8 +65,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
             {
                 // In two-phase flow, T and P are tied by the saturation curve, so each step moves
                 // along it. The derivative is read from the off-curve R134a_dT built above, before
-                // this line replaces it. For example, with dP/dT = 30 kPa/C, the 0.01 C step also
-                // raises P by 0.3 kPa.
+                // this line replaces it. For example, with dP/dT = 30000 Pa/K, the 0.01 K step also
+                // raises P by 300 Pa.
                 R134a_dT = new R134aProperty(T + dT, P + SaturatedPressure_TemperatureDerivative * dT);
                 // Reads R134a_dP from the constructor's first step, which is still in place. After
                 // this line the getters use the on-curve objects, so later calls to the two
@@ -606,7 +606,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
                     case "liquid":
                         break;
                     case "two-phase":
-                        // Divides by the saturation temperature in C, so the ratio depends on the
+                        // Divides by the saturation temperature in K, so the ratio depends on the
                         // temperature scale used.
                         SaturatedTemperature_Uncertainty = SaturatedTemperature_Error / R134a.SaturatedTemperature;
                         break;
