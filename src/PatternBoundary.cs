@@ -290,7 +290,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			double[] Ugs = new double[GridNumber];
 			double[] Uls = new double[GridNumber];
 
-			double maxBubbleSize = 2 * Math.Sqrt(0.4 * St / ((Rol - Rog) * g));
+			double criticalBubbleDiameter = 2 * Math.Sqrt(0.4 * St / ((Rol - Rog) * g));
 			double low, high, Um;
 
 			StartPoint = 0;
@@ -308,7 +308,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 					Uls[i] = Math.Sqrt(low * high);
 					Um = Ugs[i] + Uls[i];
 					if ((0.725 + 4.15 * Math.Sqrt(Ugs[i] / Um)) * Math.Pow(St / Rol, 0.6)
-						* Math.Pow(2 * getFrictionCoefficient(Ugs[i], Uls[i]) * Um * Um * Um / d, -0.4) > maxBubbleSize)
+						* Math.Pow(2 * getFrictionCoefficient(Ugs[i], Uls[i]) * Um * Um * Um / d, -0.4) > criticalBubbleDiameter)
 						low = Uls[i];
 					else
 						high = Uls[i];
