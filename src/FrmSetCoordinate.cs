@@ -438,12 +438,13 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
             double ymin = Double.Parse(txtYmin.Text);
             double ymax = Double.Parse(txtYmax.Text);
             double xDivisionNo = Double.Parse(txtXDivisionNo.Text);
-            YaxisDivisionNo = Double.Parse(txtYDivisionNo.Text);
+            double yDivisionNo = Double.Parse(txtYDivisionNo.Text);
             Xmin = xmin;
             Xmax = xmax;
             Ymin = ymin;
             Ymax = ymax;
             XaxisDivisionNo = xDivisionNo;
+            YaxisDivisionNo = yDivisionNo;
             XaxisScale = (string)cboXScale.SelectedItem;
             YaxisScale = (string)cboYScale.SelectedItem;
             XaxisTitle = (string)cboXTitle.SelectedItem;

@@ -131,7 +131,6 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
         public FrmSetCoordinate Axes { get { return coordinateValue; } }
         public PatternBoundary DataBoundary { get { return flowPatternBoundary; } }
         public double[] GroupMeans { get { return new double[] {firstGroupDiameter, firstGroupPressure, secondGroupDiameter, secondGroupPressure}; } }
-        public int[] GroupRows { get { return new int[] {firstGroupStartNo, firstGroupEndNo, secondGroupStartNo, secondGroupEndNo}; } }
 
         /// <summary>
         /// A data file in the format of the program: two header lines, then the rows, each
