@@ -242,7 +242,18 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         [STAThread]
         static void Main() 
         {
+            Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
             Application.Run(new FrmFlowPatternGraph());
+        }
+
+        /// <summary>
+        /// Shows the runtime's exception dialog, as .NET Framework does by itself: Abort exits the
+        /// application, Ignore goes on with the dialog that threw still open.
+        /// </summary>
+        private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+                Application.Exit();
         }
 
         private void menuOpenDataFile_Click(object sender, System.EventArgs e)
