@@ -13,6 +13,9 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
     {
         public TestGraph()
         {
+            // The window stays at one place on the screen, so the symbols can be read back from it.
+            StartPosition = FormStartPosition.Manual;
+            Location = Point.Empty;
             Show();
             Application.DoEvents();
         }
