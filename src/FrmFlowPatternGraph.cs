@@ -253,7 +253,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
             if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
-                Application.Exit();
+                Environment.Exit(0);
         }
 
         private void menuOpenDataFile_Click(object sender, System.EventArgs e)
