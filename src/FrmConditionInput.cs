@@ -229,10 +229,13 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
         private void cmdReturn_Click(object sender, System.EventArgs e)
         {
-            // Double.Parse uses the current culture and throws FormatException on empty or
-            // non-numeric text. The box starts empty. When it throws, Close is not reached and the
-            // dialog stays open.
-            setDiameter=Double.Parse(txtDiameter.Text);
+            // Parsing uses the current culture. The box starts empty. Empty or non-numeric text
+            // shows a message and the dialog stays open.
+            if(!Double.TryParse(txtDiameter.Text,out setDiameter))
+            {
+                MessageBox.Show("Enter the diameter in mm as a number.");
+                return;
+            }
             this.Close();
         }
         /// <summary>

@@ -117,9 +117,13 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 		private void cmdReturn_Click(object sender, System.EventArgs e)
 		{
-			// Parsing uses the current culture. Empty or non-numeric text throws here, before
-			// Close, so the form stays open.
-			setQuality=double.Parse(txtQuality.Text);
+			// Parsing uses the current culture. Empty or non-numeric text shows a message, and
+			// the form stays open.
+			if(!double.TryParse(txtQuality.Text,out setQuality))
+			{
+				MessageBox.Show("Enter the quality as a number.");
+				return;
+			}
 			this.Close();
 		}
 

@@ -431,14 +431,16 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
         private void cmdReturn_Click(object sender, System.EventArgs e)
         {
-            // Double.Parse throws on empty or non-numeric text before anything is taken, so the
-            // dialog stays open with the old values, as in the other dialogs.
-            double xmin = Double.Parse(txtXmin.Text);
-            double xmax = Double.Parse(txtXmax.Text);
-            double ymin = Double.Parse(txtYmin.Text);
-            double ymax = Double.Parse(txtYmax.Text);
-            double xDivisionNo = Double.Parse(txtXDivisionNo.Text);
-            double yDivisionNo = Double.Parse(txtYDivisionNo.Text);
+            // Empty or non-numeric text shows a message before anything is taken, so the dialog
+            // stays open with the old values, as in the other dialogs.
+            double xmin, xmax, ymin, ymax, xDivisionNo, yDivisionNo;
+            if (!Double.TryParse(txtXmin.Text, out xmin) || !Double.TryParse(txtXmax.Text, out xmax)
+                || !Double.TryParse(txtYmin.Text, out ymin) || !Double.TryParse(txtYmax.Text, out ymax)
+                || !Double.TryParse(txtXDivisionNo.Text, out xDivisionNo) || !Double.TryParse(txtYDivisionNo.Text, out yDivisionNo))
+            {
+                MessageBox.Show("Enter a number in each box.");
+                return;
+            }
             Xmin = xmin;
             Xmax = xmax;
             Ymin = ymin;

@@ -25,6 +25,22 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
             return count;
         }
 
+        /// <summary>
+        /// Return with the box empty must show a message and keep the dialog open; Exit then
+        /// closes it.
+        /// </summary>
+        private static Action<Form> ReturnEmptyThenExit(string radioButton)
+        {
+            return delegate(Form dialog)
+            {
+                Form message = null;
+                TestGraph.Answer(delegate(Form shown) { message = shown; shown.Close(); });
+                Choose(dialog, radioButton, "");
+                Assert.True(message != null && message != dialog && dialog.Visible);
+                ((Button)dialog.Controls["cmdExit"]).PerformClick();
+            };
+        }
+
         private static void Choose(Form dialog, string radioButton, string text)
         {
             if (radioButton != null)
@@ -103,7 +119,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
 
                 window.AnswerDialog(5, delegate(Form dialog) { Choose(dialog, null, "25.4"); });
                 Assert.True(TestGraph.Same(data, window.DrawMap()));
-                window.AnswerDialog(5, delegate(Form dialog) { ((Button)dialog.Controls["cmdExit"]).PerformClick(); });
+                window.AnswerDialog(5, ReturnEmptyThenExit("radioButtonAirWater1bar20C"));
                 Assert.True(TestGraph.Same(data, window.DrawMap()));
 
                 window.AnswerDialog(5, delegate(Form dialog) { Choose(dialog, "radioButtonAirWater1bar20C", "25.4"); });
@@ -120,7 +136,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
             using (TestGraph window = MapOf6barData())
             {
                 Bitmap data = window.DrawMap();
-                window.AnswerDialog(6, delegate(Form dialog) { ((Button)dialog.Controls["cmdExit"]).PerformClick(); });
+                window.AnswerDialog(6, ReturnEmptyThenExit(null));
                 Assert.True(TestGraph.Same(data, window.DrawMap()));
                 window.AnswerDialog(6, delegate(Form dialog) { Choose(dialog, null, "0.1"); });
                 Assert.False(TestGraph.Same(data, window.DrawMap()));

@@ -66,7 +66,10 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
                 window.MenuItem(1, 0).PerformClick();
                 window.Fill("txtXmax", "5");
                 window.Fill("txtYDivisionNo", "");
-                Assert.Throws<FormatException>(() => ((Button)window.Axes.Controls["cmdReturn"]).PerformClick());
+                Form message = null;
+                TestGraph.Answer(delegate(Form shown) { message = shown; shown.Close(); });
+                ((Button)window.Axes.Controls["cmdReturn"]).PerformClick();
+                Assert.NotNull(message);
                 Assert.Equal(1, window.Axes.Xmax);
                 Assert.True(window.Axes.Visible);
             }

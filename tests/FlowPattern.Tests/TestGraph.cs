@@ -96,6 +96,15 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
         /// </summary>
         public void AnswerDialog(int item, Action<Form> answer)
         {
+            Answer(answer);
+            MenuItem(2, item).PerformClick();
+        }
+
+        /// <summary>
+        /// Answers the newest modal dialog or message box once it is open.
+        /// </summary>
+        public static void Answer(Action<Form> answer)
+        {
             EventHandler idle = null;
             idle = delegate
             {
@@ -109,7 +118,6 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
                 answer(dialog);
             };
             Application.Idle += idle;
-            MenuItem(2, item).PerformClick();
         }
 
         public static bool Same(Bitmap a, Bitmap b)
