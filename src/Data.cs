@@ -165,14 +165,15 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 
         /// <summary>
-        /// The file must exist (FileMode.Open). Errors are only written to the console, so the
-        /// caller goes on with whatever the tables already hold.
+        /// The file must exist (FileMode.Open). Errors are only written to the console and false is
+        /// returned, so the caller derives nothing from stale or partly read tables.
         /// </summary>
-        private void GetDataFromTxtFile(string fileName)
+        private bool GetDataFromTxtFile(string fileName)
         {
+            FileStream fs=null;
             try
             {
-                FileStream fs=new FileStream(fileName,System.IO.FileMode.Open);
+                fs=new FileStream(fileName,System.IO.FileMode.Open,FileAccess.Read);
                 StreamReader sr=new StreamReader(fs);   
                 // The first two lines are headers and are skipped.
                 sr.ReadLine();
@@ -232,6 +233,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
                 }while(originalData[n-1] !=null);
 
                 sr.Close();
+                return true;
             }
             catch(FileNotFoundException e)
             {
@@ -241,6 +243,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
             {
                 Console.WriteLine("Cannot open file.");
             }
+            finally
+            {
+                if(fs!=null)
+                    fs.Close();
+            }
+            return false;
         }
 
 
@@ -490,7 +498,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             // The file must be read before the derivation step. The boundary is then built from
             // the averages of the group just processed.
-            GetDataFromTxtFile(fileName);
+            if(!GetDataFromTxtFile(fileName))
+                return;
             GetFluidParametersAndDataNumber();
             flowPatternBoundary=new PatternBoundary(averageP,diameter);
         }

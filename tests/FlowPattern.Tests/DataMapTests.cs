@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using Xunit;
 
 namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
@@ -35,6 +36,13 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
                 Assert.True(TestGraph.HasColourNear(screen, window.At(0.05, 0.05), Color.Blue));
                 Assert.True(TestGraph.HasColourNear(screen, window.At(0.5, 0.5), Color.Brown));
                 Assert.True(TestGraph.HasColourNear(screen, window.At(5, 0.2), Color.Violet));
+
+                // A line of too few fields stops the file: nothing of it is derived or plotted.
+                string shortLine = TestGraph.WriteDataFile("0.002 21 6.0 0.5 0.5 Slug");
+                File.AppendAllText(shortLine, "0.002\t21\n");
+                window.OpenDataFile(shortLine);
+                window.DrawMap(out screen);
+                Assert.False(TestGraph.HasColourNear(screen, window.At(0.5, 0.5), Color.Brown));
             }
         }
 
