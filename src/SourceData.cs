@@ -49,14 +49,14 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		private string flowPattern=null;
 		
 		/// <summary>
-		/// If the file cannot be opened the constructor returns early, leaving every field unparsed
-		/// and averages dividing by a zero validDataNum.
+		/// If the file cannot be read the error is written to the console and thrown on to the
+		/// caller.
 		/// </summary>
 		protected SourceData(string fileName)
 		{
 			try
 			{
-				fileIn=new FileStream(fileName,FileMode.Open);
+				fileIn=new FileStream(fileName,FileMode.Open,FileAccess.Read);
 				fileStringIn=new StreamReader(fileIn);
 				int i=0;
 				// Reads until ReadLine returns null, so the null terminator is stored too and the
@@ -74,12 +74,17 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			catch(FileNotFoundException ex)
 			{
 				Console.WriteLine(ex.Message);
-				return;
+				throw;
 			}
 			catch
 			{
 				Console.WriteLine("Cannot open file.");
-				return;
+				throw;
+			}
+			finally
+			{
+				if(fileIn!=null)
+					fileIn.Close();
 			}
 
 
@@ -90,9 +95,9 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			patternFileName=patternFileName.Trim();
 			flowPattern=originalData[1].Remove(0, 28);
 			flowPattern=flowPattern.Trim();
-			// Kept as the raw text because checkThermalLoss2 matches it exactly against fixed
+			// Kept as the trimmed text because checkThermalLoss2 matches it exactly against fixed
 			// diameter strings, so "1.1" will not match "1.10".
-			diameter=originalData[ 4].Remove(0, 28);
+			diameter=originalData[ 4].Remove(0, 28).Trim();
 			
 			// File gives millimetres; dividing by 1000 stores metres, e.g. "2.01" becomes 0.00201.
 			d= Double.Parse(diameter)/1000; 
@@ -249,6 +254,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			// Sample standard deviation (n-1); a single valid group gives division by zero, and
 			// identical readings give zero deviation and NaN ratios.
 			deviation=Math.Sqrt(deviationSum/(this.validDataNum-1));
+			int checkedDataNum=this.validDataNum;
 				
 			for (i=0;i<checkedData.Length;i++)
 			{
@@ -256,9 +262,10 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				{
 					maxDeviation[i]=Math.Abs((checkedData[i]-average)/deviation);
 				
-					// validDataNum drops as groups are rejected within this pass, so later groups
-					// are tested against a lower threshold while mean and deviation stay fixed.
-					if (maxDeviation[i]>=maxValue[this.validDataNum])
+					// Every group of this pass is tested against the threshold for the count that
+					// the mean and deviation were taken over; validDataNum drops as groups are
+					// rejected.
+					if (maxDeviation[i]>=maxValue[checkedDataNum])
 					{
 						this.validDataFlag[i]=false;
 						this.validDataNum--;

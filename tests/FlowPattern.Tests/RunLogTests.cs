@@ -71,10 +71,14 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
             AssertNear(150 / (Math.PI * D * 0.3), run.getHeatFlux());
             AssertNear(4 * (1 - outlet) * M / (1225.33 * Math.PI * D * D), run.getOutletLiquidVelocity());
             AssertNear(4 * outlet * M / (27.7803 * Math.PI * D * D), run.getOutletVapourVelocity());
+
+            string missing = Path.GetTempFileName();
+            File.Delete(missing);
+            Assert.Throws<FileNotFoundException>(() => new TargetData(missing));
         }
 
         [Fact]
-        public void OutlyingGroupLeavesEveryAverageAndUnlistedDiameterKeepsLoggedLoss()
+        public void OutlyingGroupsLeaveEveryAverageAndOnlyListedDiametersCorrectTheLoss()
         {
             TargetData run = new TargetData(WriteRunLog("2.00", (g, line, value) =>
                 line == 14 && g == 7 ? 180 : line == 12 ? value + 0.01 * g : line == 24 ? 3 + 0.1 * g : line >= 25 && line <= 39 ? 30 + line : value));
@@ -86,6 +90,17 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
             AssertNear(0.005, run.M);
             AssertNear(p2, run.P2);
             AssertNear(3.95, run.ThermalLoss2);
+
+            // Group 19 lies below the threshold for the 20 groups the mean and deviation are taken
+            // over, though above the one for 19 once group 0 is rejected.
+            run = new TargetData(WriteRunLog("2.01 ", (g, line, value) =>
+                line == 12 ? value + (g == 0 ? 0.5 : g == 19 ? 0.335 : g % 2 == 0 ? 0.01 : -0.01) : line == 39 ? 33 : value));
+            p2 = 0;
+            for (int g = 1; g < 20; g++)
+                p2 += (5.71707 + (g == 19 ? 0.335 : g % 2 == 0 ? 0.01 : -0.01)) * 100000 / 19;
+            AssertNear(p2, run.P2);
+            // Thermocouples 20 °C but one at 33 °C: the trimmed mean is 20.
+            AssertNear(3 + 2.15 * 0.04 * (20 + 33 - 2 * 20) / 15, run.ThermalLoss2);
         }
 
         [Fact]
