@@ -280,18 +280,22 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			tinyFontSize   = 7;
 			microFontSize  = 5;
 			
-			greatFont  = new Font("Arial",greatFontSize);
-			bigFont    = new Font("Arial",bigFontSize);
-			middleFont = new Font("Arial",middleFontSize);
-			smallFont  = new Font("Arial",smallFontSize);
-			tinyFont   = new Font("Arial",tinyFontSize);
-			microFont  = new Font("Arial",microFontSize);
+			// The fonts are made once and kept for every later redraw.
+			if(greatFont == null)
+			{
+				greatFont  = new Font("Arial",greatFontSize);
+				bigFont    = new Font("Arial",bigFontSize);
+				middleFont = new Font("Arial",middleFontSize);
+				smallFont  = new Font("Arial",smallFontSize);
+				tinyFont   = new Font("Arial",tinyFontSize);
+				microFont  = new Font("Arial",microFontSize);
 			
-			// In the "Symbol" family the letters r, s, m draw the Greek letters of the titles.
-			bigSymbolFont    = new Font("Symbol",bigFontSize);
-			middleSymbolFont = new Font("Symbol",middleFontSize);
-			smallSymbolFont  = new Font("Symbol",smallFontSize);
-			tinySymbolFont   = new Font("Symbol",tinyFontSize);
+				// In the "Symbol" family the letters r, s, m draw the Greek letters of the titles.
+				bigSymbolFont    = new Font("Symbol",bigFontSize);
+				middleSymbolFont = new Font("Symbol",middleFontSize);
+				smallSymbolFont  = new Font("Symbol",smallFontSize);
+				tinySymbolFont   = new Font("Symbol",tinyFontSize);
+			}
 			
 			if(singleMapFlag & sourceFile != null)
 				sourceData(sourceFile);
@@ -522,6 +526,9 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 					}	
 				}					
 			}
+			AxisPen.Dispose();
+			upSideString.Dispose();
+			leftSideString.Dispose();
 		}
 		
 		//Show the Axis title
@@ -584,6 +591,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			}
 			// The title sits 60 px above the top of the Y axis.
 			coordinateSystem.DrawString(mapTitle,bigFont,Brushes.Black,(float)((origin.X+endPointofXaxis.X)/2),endPointofYaxis.Y-60,titleFormat);	
+			titleFormat.Dispose();
 		}
 
 		//Mark the Xaxis title 

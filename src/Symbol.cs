@@ -61,6 +61,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			Pen pen = new Pen(Color.Red, 1);
 
 			cs.DrawEllipse(pen, mapLocation(x,y).X-symbolSize/2, mapLocation(x,y).Y-symbolSize/2, symbolSize, symbolSize);
+			cs.Dispose();
+			pen.Dispose();
 		}
 
 		protected void dispersedBubbleSymbol(double x, double y)
@@ -69,6 +71,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			Brush brush = Brushes.Blue;
 
 			cs.FillEllipse(brush, mapLocation(x,y).X-symbolSize/2, mapLocation(x,y).Y-symbolSize/2, symbolSize, symbolSize);
+			cs.Dispose();
 		}
 
 		protected void slugSymbol(double x, double y)
@@ -77,6 +80,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			Brush brush = Brushes.Brown;
 
 			cs.FillRectangle(brush, mapLocation(x,y).X-symbolSize/2, mapLocation(x,y).Y-symbolSize/2, symbolSize, symbolSize);
+			cs.Dispose();
 		}
 
 		protected void churnSymbol(double x, double y)
@@ -102,6 +106,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			cs.DrawLine(pen, locationA, locationB);
 			cs.DrawLine(pen, locationB, locationC);
 			cs.DrawLine(pen, locationC, locationA);
+			cs.Dispose();
+			pen.Dispose();
 		}
 
 		protected void annularSymbol(double x, double y)
@@ -110,6 +116,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			Pen pen = new Pen(Color.Green, 1);
 
 			cs.DrawRectangle(pen, mapLocation(x,y).X-symbolSize/2, mapLocation(x,y).Y-symbolSize/2, symbolSize, symbolSize);
+			cs.Dispose();
+			pen.Dispose();
 		}
 
 		protected void mistSymbol(double x, double y)
@@ -133,6 +141,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			PointF[] points = {locationA, locationB, locationC};
 
 			cs.FillClosedCurve(brush,points);
+			cs.Dispose();
 		}
 
 		protected void transitionZoneSymbol(double x, double y)
@@ -160,6 +169,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 			cs.DrawLine(pen, locationA, locationC);
 			cs.DrawLine(pen, locationB, locationD);
+			cs.Dispose();
+			pen.Dispose();
 		}
 
 		protected void transitionZoneSymbolA(double x, double y)
@@ -186,6 +197,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 			cs.DrawLine(pen, locationA, locationC);
 			cs.DrawLine(pen, locationB, locationD);
+			cs.Dispose();
+			pen.Dispose();
 		}
 
 		protected void transitionZoneSymbolB(double x, double y)
@@ -194,6 +207,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			Pen pen = new Pen(Color.Red, 1);
 
 			cs.DrawEllipse(pen, mapLocation(x,y).X-symbolSize/2, mapLocation(x,y).Y-symbolSize/2, symbolSize, symbolSize);
+			cs.Dispose();
+			pen.Dispose();
 		}
 
 		protected void transitionZoneSymbolC(double x, double y)
@@ -202,6 +217,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			Brush brush = Brushes.Green;
 
 			cs.FillRectangle(brush, mapLocation(x,y).X-symbolSize/2, mapLocation(x,y).Y-symbolSize/2, symbolSize, symbolSize);
+			cs.Dispose();
 		}
 
 		protected void transitionZoneSymbolD(double x, double y)
@@ -229,6 +245,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 			cs.DrawLine(pen, locationA, locationC);
 			cs.DrawLine(pen, locationB, locationD);
+			cs.Dispose();
+			pen.Dispose();
 		}
 
 		protected void MarkSymbol()
