@@ -140,7 +140,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 			PointF[] points = {locationA, locationB, locationC};
 
-			cs.FillClosedCurve(brush,points);
+			cs.FillPolygon(brush,points);
 			cs.Dispose();
 		}
 
