@@ -606,8 +606,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
                     case "liquid":
                         break;
                     case "two-phase":
-                        // Divides by the saturation temperature in K, so the ratio depends on the
-                        // temperature scale used.
+                        // Divides by the saturation temperature in K, an absolute scale.
                         SaturatedTemperature_Uncertainty = SaturatedTemperature_Error / R134a.SaturatedTemperature;
                         break;
                 }

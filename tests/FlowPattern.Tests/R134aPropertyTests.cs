@@ -69,6 +69,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
             double slope = 5 / Math.Log(665381 / 571707.0) / P;
             Assert.Equal(slope * 5000, twoPhase.SaturatedTemperature_Error, 4);
             Assert.Equal(5000, twoPhase.SaturatedPressure_Error);
+            Assert.Equal(twoPhase.SaturatedTemperature_Error / tsat, twoPhase.SaturatedTemperature_Uncertainty, 12);
 
             R134aPropertyUncertainty liquid = new R134aPropertyUncertainty(280, P, 0.1, 5000);
             Assert.Equal(-999.0, liquid.VapourDensity_Error);
