@@ -193,8 +193,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			ConstantQualityBoundary = new PointF[GridNumber];
 
 			d = D;
-			string s = Condition;
-			switch (s) 
+			switch (Condition) 
 			{
 				case "AirWater1bar0C" :
 					AirWater1bar0CProperty airWater0C = new AirWater1bar0CProperty();
@@ -1151,7 +1150,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 				tmp = Math.Pow(plugChurnTransitionConstant - Math.Sqrt(Qls * CDvs), 2) / a0f;
 				
-				CDcf = Math.Pow(((3 * Qls * Mul) / (30.808028357428306 * d * Rol)), 1.0/3.0);
+				CDcf = Math.Pow(((3 * Qls * Mul) / (g * Math.PI * d * Rol)), 1.0/3.0);
 
 				Cv = (1 - 4 * CDcf / d);
 
