@@ -149,8 +149,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		/// </summary>
 		private void checkThermalLoss2()
 		{
-			double max;
 			double min;
+			double max;
 			double sum;
 			double average;
 			
@@ -184,23 +184,20 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			thermalLoss2=0;
 			for (int i=0;i<groupNum;i++)
 			{
-				max=tt[0,i];
 				min=tt[0,i];
+				max=tt[0,i];
 				sum=tt[0,i];
 				for (int j=1;j<thermalcoupleNum;j++)
 				{
-					// Despite the names, this ternary keeps the smaller value in max and the next
-					// line keeps the larger in min; the formula below uses only their sum, so the
-					// swap does not change the result.
-					max=(max>tt[j,i])?tt[j,i]:max;
-					min=(min<tt[j,i])?tt[j,i]:min;
+					min=(min>tt[j,i])?tt[j,i]:min;
+					max=(max<tt[j,i])?tt[j,i]:max;
 					sum=sum+tt[j,i];
 				}
 				// Mean of the 13 readings left after dropping the extreme two.
-				average=(sum-max-min)/(thermalcoupleNum-2);
+				average=(sum-min-max)/(thermalcoupleNum-2);
 				// Correction term: e.g. a=2.15, b=0.04, extremes summing 2 above twice the trimmed
 				// mean gives 2.15*0.04*2/15 ≈ 0.0115 added.
-				thermalLossArray[i]=thermalLossArray2[i]+a*b*(max+min-2*average)/thermalcoupleNum;
+				thermalLossArray[i]=thermalLossArray2[i]+a*b*(min+max-2*average)/thermalcoupleNum;
 				thermalLoss2=thermalLoss2+thermalLossArray[i]/groupNum;
 			}
 		}
