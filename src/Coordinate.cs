@@ -359,21 +359,21 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			PointF[] Yaxisdash_Q	  = new PointF[YaxisDivision+1]; 
 			// Index 0 of the minor tick arrays is never used; minor ticks run from 1 to 9 inside
 			// each division.
-			PointF[] linearAxisdash_P = new PointF[10];
-			PointF[] linearAxisdash_Q = new PointF[10];
-			PointF[] logAxisdash_P	  = new PointF[10];
-			PointF[] logAxisdash_Q	  = new PointF[10];
+			PointF[] XaxisMinorDash_P = new PointF[10];
+			PointF[] XaxisMinorDash_Q = new PointF[10];
+			PointF[] YaxisMinorDash_P = new PointF[10];
+			PointF[] YaxisMinorDash_Q = new PointF[10];
 			
 			double [] XaxisdashNo      = new double[XaxisDivision+1];
 			double [] YaxisdashNo      = new double[YaxisDivision+1];
 			
-			StringFormat upSideString   = new StringFormat();
+			StringFormat YaxisNumberFormat = new StringFormat();
 			// Far alignment makes the Y labels end just left of the tick they belong to.
-			upSideString.Alignment = StringAlignment.Far;
+			YaxisNumberFormat.Alignment = StringAlignment.Far;
 			
-			StringFormat leftSideString = new StringFormat();
+			StringFormat XaxisNumberFormat = new StringFormat();
 			// Center alignment puts each X label under the middle of its tick.
-			leftSideString.Alignment = StringAlignment.Center;
+			XaxisNumberFormat.Alignment = StringAlignment.Center;
 			
 			//Plot the two axis
 			coordinateSystem.DrawLine(AxisPen,origin,endPointofXaxis);
@@ -408,7 +408,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 						break;
 				}
 				//Draw out the Xaxis number
-				coordinateSystem.DrawString(XaxisdashNo[i].ToString(),smallFont,Brushes.Black,Xaxisdash_P[i].X,Xaxisdash_P[i].Y + 10,leftSideString);
+				coordinateSystem.DrawString(XaxisdashNo[i].ToString(),smallFont,Brushes.Black,Xaxisdash_P[i].X,Xaxisdash_P[i].Y + 10,XaxisNumberFormat);
 				//Draw out the nods that represented log(ai) on Xaxis
 				if(i<XaxisDivision)
 				{
@@ -419,38 +419,38 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 							case "Linear":
 								// Linear minor ticks split a division into tenths; with 100 px, j
 								// = 3 sits 30 px right of the major tick.
-								linearAxisdash_P[j].X=(float)(Xaxisdash_P[i].X + j *XaxisUnitLength/10);
+								XaxisMinorDash_P[j].X=(float)(Xaxisdash_P[i].X + j *XaxisUnitLength/10);
 								// Only the middle tenth (j = 5) gets the longer half-unit tick.
 								if(j!=5)
 								{
-									linearAxisdash_Q[j].Y=(float)(origin.Y + smallMarker);
+									XaxisMinorDash_Q[j].Y=(float)(origin.Y + smallMarker);
 								}
 								else
 								{
-									linearAxisdash_Q[j].Y=(float)(origin.Y + middleMarker);
+									XaxisMinorDash_Q[j].Y=(float)(origin.Y + middleMarker);
 								}
 								break;
 							default:
 								// Log minor ticks mark the values 2 to 10 times the decade start
 								// at log10(j + 1) of a division; with 100 px, j = 1 sits 30.1 px
 								// in and j = 9 falls on the next major tick.
-								linearAxisdash_P[j].X=(float)(Xaxisdash_P[i].X + XaxisUnitLength * System.Math.Log10(j+1));
+								XaxisMinorDash_P[j].X=(float)(Xaxisdash_P[i].X + XaxisUnitLength * System.Math.Log10(j+1));
 								// j = 4 marks the value 5 in the decade and gets the longer tick.
 								if(j!=4)
 								{
-									linearAxisdash_Q[j].Y=(float)(origin.Y + smallMarker);
+									XaxisMinorDash_Q[j].Y=(float)(origin.Y + smallMarker);
 								}
 								else
 								{
-									linearAxisdash_Q[j].Y=(float)(origin.Y + middleMarker);
+									XaxisMinorDash_Q[j].Y=(float)(origin.Y + middleMarker);
 								}
 								break;
 						}	
 						// The minor tick starts on the axis and keeps its X, so only its length
 						// comes from the switch above.
-						linearAxisdash_P[j].Y=(float)origin.Y;
-						linearAxisdash_Q[j].X=linearAxisdash_P[j].X;
-						coordinateSystem.DrawLine(AxisPen, linearAxisdash_P[j],linearAxisdash_Q[j]);
+						XaxisMinorDash_P[j].Y=(float)origin.Y;
+						XaxisMinorDash_Q[j].X=XaxisMinorDash_P[j].X;
+						coordinateSystem.DrawLine(AxisPen, XaxisMinorDash_P[j],XaxisMinorDash_Q[j]);
 					}	
 				}	
 			}
@@ -484,7 +484,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 				// The label is drawn 7 px left of the axis and 8 px above the tick so its text
 				// sits roughly centred on the tick.
-				coordinateSystem.DrawString(YaxisdashNo[i].ToString(),smallFont,Brushes.Black,Yaxisdash_P[i].X - 7f, Yaxisdash_P[i].Y - 8, upSideString);
+				coordinateSystem.DrawString(YaxisdashNo[i].ToString(),smallFont,Brushes.Black,Yaxisdash_P[i].X - 7f, Yaxisdash_P[i].Y - 8, YaxisNumberFormat);
 
 				// No minor ticks above the top major tick.
 				if (i<YaxisDivision)
@@ -492,43 +492,43 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 					for(int j=1; j<10; j++)
 					{
 						
-						logAxisdash_P[j].X = origin.X;
+						YaxisMinorDash_P[j].X = origin.X;
 						switch(YaxisScale)
 						{
 							case "Linear":
 								// Linear minor ticks on Y go upward in tenths of a division.
-								logAxisdash_P[j].Y = (float)(Yaxisdash_P[i].Y - j *YaxisUnitLength/10);
+								YaxisMinorDash_P[j].Y = (float)(Yaxisdash_P[i].Y - j *YaxisUnitLength/10);
 								if(j != 5)
 								{
-									logAxisdash_Q[j].X = (float)(origin.X - smallMarker);
+									YaxisMinorDash_Q[j].X = (float)(origin.X - smallMarker);
 								}
 								else
 								{
-									logAxisdash_Q[j].X = (float)(origin.X - middleMarker);
+									YaxisMinorDash_Q[j].X = (float)(origin.X - middleMarker);
 								}
 								break;
 							default:
 								// Log minor ticks on Y go upward by log10(j + 1) of a division,
 								// mirroring the X axis.
-								logAxisdash_P[j].Y = (float)(Yaxisdash_P[i].Y - YaxisUnitLength * System.Math.Log10(j+1));
+								YaxisMinorDash_P[j].Y = (float)(Yaxisdash_P[i].Y - YaxisUnitLength * System.Math.Log10(j+1));
 								if(j != 4)
 								{
-									logAxisdash_Q[j].X = (float)(origin.X - smallMarker);
+									YaxisMinorDash_Q[j].X = (float)(origin.X - smallMarker);
 								}
 								else
 								{
-									logAxisdash_Q[j].X = (float)(origin.X - middleMarker);
+									YaxisMinorDash_Q[j].X = (float)(origin.X - middleMarker);
 								}
 								break;
 						}	
-						logAxisdash_Q[j].Y = logAxisdash_P[j].Y;
-						coordinateSystem.DrawLine(AxisPen, logAxisdash_P[j], logAxisdash_Q[j]);
+						YaxisMinorDash_Q[j].Y = YaxisMinorDash_P[j].Y;
+						coordinateSystem.DrawLine(AxisPen, YaxisMinorDash_P[j], YaxisMinorDash_Q[j]);
 					}	
 				}					
 			}
 			AxisPen.Dispose();
-			upSideString.Dispose();
-			leftSideString.Dispose();
+			YaxisNumberFormat.Dispose();
+			XaxisNumberFormat.Dispose();
 		}
 		
 		//Show the Axis title
