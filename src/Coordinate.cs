@@ -388,7 +388,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				Xaxisdash_P[i].Y=origin.Y;
 				Xaxisdash_Q[i].X=(float)(origin.X + i*XaxisUnitLength);
 				// X ticks hang below the axis, because GDI+ y coordinates grow downward.
-				Xaxisdash_Q[i].Y=(float)(origin.Y + largeMarker);
+				Xaxisdash_Q[i].Y=origin.Y + largeMarker;
 				coordinateSystem.DrawLine(AxisPen, Xaxisdash_P[i],Xaxisdash_Q[i]);
 				
 				//Compute the Xaxis Number
@@ -423,11 +423,11 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 								// Only the middle tenth (j = 5) gets the longer half-unit tick.
 								if(j!=5)
 								{
-									XaxisMinorDash_Q[j].Y=(float)(origin.Y + smallMarker);
+									XaxisMinorDash_Q[j].Y=origin.Y + smallMarker;
 								}
 								else
 								{
-									XaxisMinorDash_Q[j].Y=(float)(origin.Y + middleMarker);
+									XaxisMinorDash_Q[j].Y=origin.Y + middleMarker;
 								}
 								break;
 							default:
@@ -438,17 +438,17 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 								// j = 4 marks the value 5 in the decade and gets the longer tick.
 								if(j!=4)
 								{
-									XaxisMinorDash_Q[j].Y=(float)(origin.Y + smallMarker);
+									XaxisMinorDash_Q[j].Y=origin.Y + smallMarker;
 								}
 								else
 								{
-									XaxisMinorDash_Q[j].Y=(float)(origin.Y + middleMarker);
+									XaxisMinorDash_Q[j].Y=origin.Y + middleMarker;
 								}
 								break;
 						}	
 						// The minor tick starts on the axis and keeps its X, so only its length
 						// comes from the switch above.
-						XaxisMinorDash_P[j].Y=(float)origin.Y;
+						XaxisMinorDash_P[j].Y=origin.Y;
 						XaxisMinorDash_Q[j].X=XaxisMinorDash_P[j].X;
 						coordinateSystem.DrawLine(AxisPen, XaxisMinorDash_P[j],XaxisMinorDash_Q[j]);
 					}	
@@ -458,12 +458,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			for (int i=0;i<=YaxisDivision;i++)
 			{
 				
-				Yaxisdash_P[i].X = (float)origin.X;
+				Yaxisdash_P[i].X = origin.X;
 				// Y ticks move upward from the origin, so the offset is subtracted from the screen
 				// y.
 				Yaxisdash_P[i].Y = (float)(origin.Y - i * YaxisUnitLength);
 				// Y ticks point left of the axis.
-				Yaxisdash_Q[i].X = (float)(origin.X - largeMarker);
+				Yaxisdash_Q[i].X = origin.X - largeMarker;
 				Yaxisdash_Q[i].Y = (float)(origin.Y - i * YaxisUnitLength);
 				coordinateSystem.DrawLine(AxisPen,Yaxisdash_P[i],Yaxisdash_Q[i]);
 
@@ -500,11 +500,11 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 								YaxisMinorDash_P[j].Y = (float)(Yaxisdash_P[i].Y - j *YaxisUnitLength/10);
 								if(j != 5)
 								{
-									YaxisMinorDash_Q[j].X = (float)(origin.X - smallMarker);
+									YaxisMinorDash_Q[j].X = origin.X - smallMarker;
 								}
 								else
 								{
-									YaxisMinorDash_Q[j].X = (float)(origin.X - middleMarker);
+									YaxisMinorDash_Q[j].X = origin.X - middleMarker;
 								}
 								break;
 							default:
@@ -513,11 +513,11 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 								YaxisMinorDash_P[j].Y = (float)(Yaxisdash_P[i].Y - YaxisUnitLength * System.Math.Log10(j+1));
 								if(j != 4)
 								{
-									YaxisMinorDash_Q[j].X = (float)(origin.X - smallMarker);
+									YaxisMinorDash_Q[j].X = origin.X - smallMarker;
 								}
 								else
 								{
-									YaxisMinorDash_Q[j].X = (float)(origin.X - middleMarker);
+									YaxisMinorDash_Q[j].X = origin.X - middleMarker;
 								}
 								break;
 						}	
@@ -541,36 +541,36 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			titleFormat.Alignment = StringAlignment.Near;
 			// Each symbol method draws around (0, 0), so the origin is moved to the anchor point
 			// first and moved back right after; a missing undo would shift every later title.
-			coordinateSystem.TranslateTransform((float)(endPointofXaxis.X+10),(float)(endPointofXaxis.Y-12));
+			coordinateSystem.TranslateTransform(endPointofXaxis.X+10,endPointofXaxis.Y-12);
 			// The X unit is drawn 10 px past the end of the X axis and 12 px above it, left
 			// aligned.
 			XCoordinateUnitSymbol();
-			coordinateSystem.TranslateTransform(-(float)(endPointofXaxis.X+10),-(float)(endPointofXaxis.Y-12));
+			coordinateSystem.TranslateTransform(-(endPointofXaxis.X+10),-(endPointofXaxis.Y-12));
 
 
 			//Draw out the Yaxis unit
 			titleFormat.Alignment = StringAlignment.Far;
 			// The Y unit sits 25 px above the top of the Y axis.
-			coordinateSystem.TranslateTransform((float)endPointofYaxis.X,(float)endPointofYaxis.Y-25);
+			coordinateSystem.TranslateTransform(endPointofYaxis.X,endPointofYaxis.Y-25);
 			YCoordinateUnitSymbol();
-			coordinateSystem.TranslateTransform(-(float)endPointofYaxis.X,-((float)endPointofYaxis.Y-25));
+			coordinateSystem.TranslateTransform(-endPointofYaxis.X,-(endPointofYaxis.Y-25));
 			
 			//Draw out the Xaxis title symbol
 			titleFormat.Alignment = StringAlignment.Center;
 			// The X symbol is centred under the middle of the X axis, 28 px below it, below the
 			// tick labels.
-			coordinateSystem.TranslateTransform((float)((origin.X+endPointofXaxis.X)/2),(float)(origin.Y+28));
+			coordinateSystem.TranslateTransform((origin.X+endPointofXaxis.X)/2,origin.Y+28);
 			XCoordinateSymbol();
-			coordinateSystem.TranslateTransform((float)(-(origin.X+endPointofXaxis.X)/2),-(float)(origin.Y+28));
+			coordinateSystem.TranslateTransform(-(origin.X+endPointofXaxis.X)/2,-(origin.Y+28));
 			
 			//Draw out the Yaxis title symbol
-			coordinateSystem.TranslateTransform((float)(origin.X-70),(float)((origin.Y+endPointofYaxis.Y)/2));
+			coordinateSystem.TranslateTransform(origin.X-70,(origin.Y+endPointofYaxis.Y)/2);
 			coordinateSystem.RotateTransform(-90);
 			YCoordinateSymbol();
 			
 			//Rotate back and translate the coordinate system 
 			coordinateSystem.RotateTransform(90);
-			coordinateSystem.TranslateTransform(-(float)(origin.X-70),(float)(-(origin.Y+endPointofYaxis.Y)/2));
+			coordinateSystem.TranslateTransform(-(origin.X-70),-(origin.Y+endPointofYaxis.Y)/2);
 
 			//According to the "singleFile" or "multiFile", "fluidType" will be selected 
 			if(singleMapFlag)
@@ -590,7 +590,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				mapTitle="Comparison Transition Boundaries";
 			}
 			// The title sits 60 px above the top of the Y axis.
-			coordinateSystem.DrawString(mapTitle,bigFont,Brushes.Black,(float)((origin.X+endPointofXaxis.X)/2),endPointofYaxis.Y-60,titleFormat);	
+			coordinateSystem.DrawString(mapTitle,bigFont,Brushes.Black,(origin.X+endPointofXaxis.X)/2,endPointofYaxis.Y-60,titleFormat);	
 			titleFormat.Dispose();
 		}
 
